@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Borland.Eco.Common;
-using Borland.Eco.Expressions;
 using Borland.Eco.Handles;
 using Borland.Eco.Persistence;
 using Borland.Eco.Persistence.Configuration;
@@ -11,7 +9,6 @@ using Borland.Eco.Persistence.Default;
 using Borland.Eco.Persistence.SqlServer;
 using Borland.Eco.Services;
 using Borland.Eco.Web;
-using Borland.Eco.Persistence.Bdp;
 using Borland.Eco.Persistence.SqlServer.Bdp;
 using Borland.Data.Provider;
 
@@ -277,7 +274,7 @@ namespace EcoPersistenceMapperProvider
 
 		 [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		[System.CLSCompliantAttribute(false)]
-		public class MetaClass : Borland.Delphi.a
+		public class MetaClass : Borland.Delphi.TClass
 		{
 
 			public static MetaClass ClassRef = new MetaClass();
@@ -298,12 +295,5 @@ namespace EcoPersistenceMapperProvider
 			}
 		}
 
-	}
-
-	namespace Units
-	{
-		static class EcoPersistenceMapperProvider
-		{
-		}
 	}
 }

@@ -61,8 +61,8 @@ namespace EcoSpaceProvider
       Borland.Delphi.TObjectHelper.Free(this);
     }
 
-    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.ClassDescriptor))]
-    public Borland.Delphi.ClassDescriptor ClassType()
+    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClass))]
+    public Borland.Delphi.TClass ClassType()
     {
       return Borland.Delphi.TObjectHelper.ClassType(this);
     }
@@ -80,8 +80,8 @@ namespace EcoSpaceProvider
     }
 
     [Borland.Delphi.TMethod(4)]
-    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.ClassDescriptor))]
-    public static Borland.Delphi.ClassDescriptor ClassParent(EcoSpaceProviderClassInfo Self)
+    [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClass))]
+    public static Borland.Delphi.TClass ClassParent(EcoSpaceProviderClassInfo Self)
     {
       return Borland.Delphi.TObjectHelper.ClassParent(Self);
     }
@@ -93,7 +93,7 @@ namespace EcoSpaceProvider
     }
 
     [Borland.Delphi.TMethod(4)]
-    public static bool InheritsFrom(EcoSpaceProviderClassInfo Self, Borland.Delphi.ClassDescriptor AClass)
+    public static bool InheritsFrom(EcoSpaceProviderClassInfo Self, Borland.Delphi.TClass AClass)
     {
       return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
     }
@@ -126,7 +126,7 @@ namespace EcoSpaceProvider
 
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class EcoSpaceProviderClassInfo : Borland.Delphi.ClassDescriptor
+    public class EcoSpaceProviderClassInfo : Borland.Delphi.TClass
     {
       public static EcoSpaceProviderClassInfo Instance;
 

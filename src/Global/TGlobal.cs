@@ -56,7 +56,7 @@ namespace Global
 
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
-    public class GlobalClassInfo : Borland.Delphi.ClassDescriptor
+    public class GlobalClassInfo : Borland.Delphi.TClass
     {
       public static GlobalClassInfo Instance;
 

@@ -37,8 +37,8 @@ namespace Package_1Unit
         }
 
         // Used by the autoimplemented ClassType method.
-        [return: TAliasType(typeof(Borland.Delphi.a))]
-        public a ClassType()
+        [return: TAliasType(typeof(Borland.Delphi.TClass))]
+        public TClass ClassType()
         {
             return TObjectHelper.ClassType(this);
         }
@@ -58,9 +58,9 @@ namespace Package_1Unit
         }
 
         // Used to support 'old' class statics
-        [return: TAliasType(typeof(Borland.Delphi.a))]
+        [return: TAliasType(typeof(Borland.Delphi.TClass))]
         [TMethodAttribute(4u)]
-        public static a ClassParent(Package_1Class Self)
+        public static TClass ClassParent(Package_1Class Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
@@ -74,7 +74,7 @@ namespace Package_1Unit
 
         // Used to support 'old' class statics
         [TMethodAttribute(4u)]
-        public static bool InheritsFrom(Package_1Class Self, a AClass)
+        public static bool InheritsFrom(Package_1Class Self, TClass AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
@@ -109,13 +109,13 @@ namespace Package_1Unit
         }
 
         /// <summary>
-        /// Metaclass for Package_1, deriving from Borland.Delphi.a; it carries the class-level
+        /// Metaclass for Package_1, deriving from Borland.Delphi.TClass; it carries the class-level
         /// members that are passed around as Self.
         /// </summary>
         [System.CLSCompliantAttribute(false)]
         [System.Runtime.InteropServices.ComVisibleAttribute(false)]
         public class Package_1Class
-            : Borland.Delphi.a
+            : Borland.Delphi.TClass
         {
             /// <summary>
             /// Single shared metaclass object, assigned once by the static constructor below.
@@ -172,8 +172,8 @@ namespace Package_1Unit
             }
             
             // Used to autoimplement the ClassType method.
-            [return: TAliasType(typeof(Borland.Delphi.a))]
-            public a ClassType()
+            [return: TAliasType(typeof(Borland.Delphi.TClass))]
+            public TClass ClassType()
             {
                 return TObjectHelper.ClassType(this);
             }
@@ -193,9 +193,9 @@ namespace Package_1Unit
             }
             
             // Used to support 'old' class staics
-            [return: TAliasType(typeof(Borland.Delphi.a))]
+            [return: TAliasType(typeof(Borland.Delphi.TClass))]
             [TMethodAttribute(4u)]
-            public static a ClassParent(ClienteClienteEnderecoEnderecoClass Self)
+            public static TClass ClassParent(ClienteClienteEnderecoEnderecoClass Self)
             {
                 return TObjectHelper.ClassParent(Self);
             }
@@ -209,7 +209,7 @@ namespace Package_1Unit
             
             // Used to support 'old' class staics
             [TMethodAttribute(4u)]
-            public static bool InheritsFrom(ClienteClienteEnderecoEnderecoClass Self, a AClass)
+            public static bool InheritsFrom(ClienteClienteEnderecoEnderecoClass Self, TClass AClass)
             {
                 return TObjectHelper.InheritsFrom(Self, AClass);
             }
@@ -243,12 +243,12 @@ namespace Package_1Unit
             }
             
             /// <summary>
-            /// Metaclass for the association, deriving from a, so it can be passed as Self to the
+            /// Metaclass for the association, deriving from TClass, so it can be passed as Self to the
             /// class-level members above.
             /// </summary>
             [CLSCompliantAttribute(false)]
             [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-            public class ClienteClienteEnderecoEnderecoClass : a
+            public class ClienteClienteEnderecoEnderecoClass : TClass
             {
                 /// <summary>
                 /// Single shared metaclass object for the association, assigned once by the static

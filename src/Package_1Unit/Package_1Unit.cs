@@ -7,7 +7,6 @@ using Borland.Delphi;
 using Borland.Eco.ObjectImplementation;
 using Borland.Eco.ObjectRepresentation;
 using Borland.Eco.UmlCodeAttributes;
-using Package_1;
 
 namespace Package_1Unit
 {

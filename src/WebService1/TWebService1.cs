@@ -164,7 +164,7 @@ namespace WebService1
 
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class WebService1ClassInfo : Borland.Delphi.ClassDescriptor
+    public class WebService1ClassInfo : Borland.Delphi.TClass
     {
       public static WebService1ClassInfo Instance;
 

@@ -6,9 +6,7 @@ namespace WebServiceApplication1EcoSpace
     using Borland.Data.Provider;
     using Borland.Delphi;
     using Borland.Eco.Handles;
-    using Borland.Eco.Interfaces;
     using Borland.Eco.Persistence;
-    using Borland.Eco.Persistence.Bdp;
     using Borland.Eco.Services;
     using Borland.Eco.UmlCodeAttributes;
     using Package_1Unit;

@@ -28,7 +28,7 @@ namespace Borland.Delphi
 
     [System.Runtime.InteropServices.ComVisible(false)]
     [System.CLSCompliant(false)]
-    public class EClassDelegatorErrorClassInfo : ClassDescriptor
+    public class EClassDelegatorErrorClassInfo : TClass
     {
       public static EClassDelegatorErrorClassInfo Instance;
 

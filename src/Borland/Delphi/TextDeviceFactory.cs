@@ -66,7 +66,7 @@ namespace Borland.Delphi
 
     [System.CLSCompliant(false)]
     [System.Runtime.InteropServices.ComVisible(false)]
-    public class ObjectClassInfo : ClassDescriptor
+    public class ObjectClassInfo : TClass
     {
       public static ObjectClassInfo Instance;
 
@@ -93,8 +93,8 @@ namespace Borland.Delphi
       TObjectHelper.Free(this);
     }
 
-    [return: TAliasType(typeof(ClassDescriptor))]
-    public ClassDescriptor ClassType()
+    [return: TAliasType(typeof(TClass))]
+    public TClass ClassType()
     {
       return TObjectHelper.ClassType(this);
     }
@@ -112,8 +112,8 @@ namespace Borland.Delphi
     }
 
     [TMethod(4)]
-    [return: TAliasType(typeof(ClassDescriptor))]
-    public static ClassDescriptor ClassParent(ObjectClassInfo Self)
+    [return: TAliasType(typeof(TClass))]
+    public static TClass ClassParent(ObjectClassInfo Self)
     {
       return TObjectHelper.ClassParent(Self);
     }
@@ -125,7 +125,7 @@ namespace Borland.Delphi
     }
 
     [TMethod(4)]
-    public static bool InheritsFrom(ObjectClassInfo Self, ClassDescriptor AClass)
+    public static bool InheritsFrom(ObjectClassInfo Self, TClass AClass)
     {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }

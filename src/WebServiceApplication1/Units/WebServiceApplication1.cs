@@ -1,5 +1,8 @@
 using System.Runtime.CompilerServices;
 
+// The host runs the root unit before the first request.
+[assembly: System.Web.PreApplicationStartMethod(typeof(WebServiceApplication1.Units.WebServiceApplication1), "Initialize")]
+
 namespace WebServiceApplication1.Units
 {
     public sealed class WebServiceApplication1
