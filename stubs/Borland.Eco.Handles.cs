@@ -84,6 +84,10 @@ namespace Borland.Eco.Handles
       dirty.Remove((EcoObject)content);
     }
 
+    /// <summary>
+    /// With a PersistenceMapper, Class.AllInstances is the rows of the class and the space's unsaved
+    /// objects of it; without one, the space's objects of it.
+    /// </summary>
     object IOclService.Evaluate(string expression)
     {
       string[] parts = expression.Split('.');
@@ -92,17 +96,17 @@ namespace Borland.Eco.Handles
       {
         throw new NotSupportedException("The stand-in evaluates Class.AllInstances only, not " + expression);
       }
+      ObjectList result = new ObjectList();
       if (PersistenceMapper != null)
       {
         foreach (object[] row in PersistenceMapper.Fetch(c, null))
         {
-          Load(c, row);
+          result.Add(Load(c, row));
         }
       }
-      ObjectList result = new ObjectList();
       foreach (EcoObject o in objects)
       {
-        if (o.Class == c)
+        if (o.Class == c && (PersistenceMapper == null || o.Id < 0))
         {
           result.Add(o);
         }

@@ -51,7 +51,7 @@ namespace Borland.Delphi
       }
       if (null != t.Writer)
       {
-        ((System.IO.StreamWriter)t.Writer).BaseStream.Close();
+        ((System.IO.StreamWriter)t.Writer).Close();
       }
       t.Reader = null;
       t.Writer = null;
