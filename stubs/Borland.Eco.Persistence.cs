@@ -153,7 +153,7 @@ namespace Borland.Eco.Persistence
       using (DbConnection db = Connection.OpenConnection())
       {
         List<string> tables = new List<string>();
-        tables.Add(key.CounterTable(SqlDatabaseConfig));
+        tables.Add(key.Column(SqlDatabaseConfig));
         foreach (ModelClass c in typeSystemService.Classes)
         {
           tables.Add(c.Name);
@@ -328,28 +328,26 @@ namespace Borland.Eco.Persistence
       }
     }
 
+    /// <summary>
+    /// The name of the key column, and of the counter table and its one column.
+    /// </summary>
     public string Column(SqlDatabaseConfig config)
-    {
-      return config.SystemTablePrefix + "_ID";
-    }
-
-    public string CounterTable(SqlDatabaseConfig config)
     {
       return config.SystemTablePrefix + "_ID";
     }
 
     internal void CreateCounter(IDbTransaction tx, SqlDatabaseConfig config)
     {
-      string t = CounterTable(config), c = Column(config);
-      PersistenceMapperBdp.Execute(tx, "CREATE TABLE " + t + " (" + c + " " + ColumnType + " " + config.SQLforNotNull + ")");
-      PersistenceMapperBdp.Execute(tx, "INSERT INTO " + t + " (" + c + ") VALUES (@p0)", 0);
+      string c = Column(config);
+      PersistenceMapperBdp.Execute(tx, "CREATE TABLE " + c + " (" + c + " " + ColumnType + " " + config.SQLforNotNull + ")");
+      PersistenceMapperBdp.Execute(tx, "INSERT INTO " + c + " (" + c + ") VALUES (@p0)", 0);
     }
 
     internal int NextId(IDbTransaction tx, SqlDatabaseConfig config)
     {
-      string t = CounterTable(config), c = Column(config);
-      PersistenceMapperBdp.Execute(tx, "UPDATE " + t + " SET " + c + " = " + c + " + 1");
-      using (IDbCommand cmd = PersistenceMapperBdp.Command(tx.Connection, tx, "SELECT " + c + " FROM " + t))
+      string c = Column(config);
+      PersistenceMapperBdp.Execute(tx, "UPDATE " + c + " SET " + c + " = " + c + " + 1");
+      using (IDbCommand cmd = PersistenceMapperBdp.Command(tx.Connection, tx, "SELECT " + c + " FROM " + c))
       {
         return Convert.ToInt32(cmd.ExecuteScalar());
       }
