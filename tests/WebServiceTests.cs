@@ -5,6 +5,7 @@ using System.Web;
 using System.Web.Services.Description;
 using Borland.Eco.ObjectRepresentation;
 using EcoPersistenceMapperProvider;
+using EcoSpaceProvider;
 using WebService1;
 using WebServiceApplication1EcoSpace;
 using Xunit;
@@ -53,6 +54,16 @@ namespace WebServiceApplication1.Tests
       DataTable clients = new TWebService1().GetAllClients().Tables["tbClientes"];
       Assert.Equal(new[] { "NOME", "EMAIL" }, clients.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
       Assert.Empty(clients.Rows);
+    }
+
+    [Fact]
+    public void GetAllClientsGivesItsSpaceBackToThePool()
+    {
+      TEcoPersistenceMapperProvider.GenerateDb();
+      TWebServiceApplication1EcoSpace space = TEcoSpaceProvider.GetSessionFreeEcoSpace();
+      TEcoSpaceProvider.ReturnSessionFreeEcoSpace(space);
+      new TWebService1().GetAllClients();
+      Assert.Same(space, TEcoSpaceProvider.GetSessionFreeEcoSpace());
     }
 
     [Fact]

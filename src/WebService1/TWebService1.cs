@@ -128,21 +128,29 @@ namespace WebService1
       DataSet s = new DataSet();
       DataTable t;
       DataSet aa;
-      IOclService bb = (IOclService) (EcoSpace.GetEcoService(typeof(IOclService)));
-      IObjectList cc = (IObjectList) (bb.Evaluate("Cliente.AllInstances"));
-      t = new DataTable("tbClientes");
-      s.Tables.Add(t);
-      s.Tables[0].Columns.Add("NOME");
-      s.Tables[0].Columns.Add("EMAIL");
-      IObject dd;
-      // If there are no Cliente instances, the table comes back with its two columns and no rows.
-      foreach (object o in (IEnumerable)cc)
+      // The space goes back to the pool even when the query fails.
+      try
       {
-        dd = (IObject) (o as IObject);
-        f = s.Tables[0].NewRow();
-        f["NOME"] = ((Cliente)(dd.AsObject)).Nome;
-        f["EMAIL"] = ((Cliente)(dd.AsObject)).Email;
-        s.Tables[0].Rows.Add(f);
+        IOclService bb = (IOclService) (EcoSpace.GetEcoService(typeof(IOclService)));
+        IObjectList cc = (IObjectList) (bb.Evaluate("Cliente.AllInstances"));
+        t = new DataTable("tbClientes");
+        s.Tables.Add(t);
+        s.Tables[0].Columns.Add("NOME");
+        s.Tables[0].Columns.Add("EMAIL");
+        IObject dd;
+        // If there are no Cliente instances, the table comes back with its two columns and no rows.
+        foreach (object o in (IEnumerable)cc)
+        {
+          dd = (IObject) (o as IObject);
+          f = s.Tables[0].NewRow();
+          f["NOME"] = ((Cliente)(dd.AsObject)).Nome;
+          f["EMAIL"] = ((Cliente)(dd.AsObject)).Email;
+          s.Tables[0].Rows.Add(f);
+        }
+      }
+      finally
+      {
+        DoneWithEcoSpace();
       }
       // Marks the added rows as unchanged, so the returned DataSet carries no pending inserts.
       s.AcceptChanges();
@@ -157,9 +165,15 @@ namespace WebService1
       cli.Nome = Nome;
       cli.Email = Email;
       // Saving has to happen before the space is returned, otherwise the new Cliente is never
-      // written.
-      UpdateDatabase();
-      DoneWithEcoSpace();
+      // written. The space goes back even when saving fails.
+      try
+      {
+        UpdateDatabase();
+      }
+      finally
+      {
+        DoneWithEcoSpace();
+      }
     }
 
     [System.CLSCompliant(false)]
