@@ -67,44 +67,44 @@ namespace EcoSpaceProvider
       return Borland.Delphi.TObjectHelper.ClassType(this);
     }
 
-    [Borland.Delphi.TMethod(4)]
+    [Borland.Delphi.TMethod(Borland.Delphi.TMethodKind.Class)]
     public static string ClassName(EcoSpaceProviderClassInfo Self)
     {
       return Borland.Delphi.TObjectHelper.ClassName(Self);
     }
 
-    [Borland.Delphi.TMethod(4)]
+    [Borland.Delphi.TMethod(Borland.Delphi.TMethodKind.Class)]
     public static bool ClassNameIs(EcoSpaceProviderClassInfo Self, [System.Runtime.InteropServices.In] string Name)
     {
       return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
     }
 
-    [Borland.Delphi.TMethod(4)]
+    [Borland.Delphi.TMethod(Borland.Delphi.TMethodKind.Class)]
     [return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.TClass))]
     public static Borland.Delphi.TClass ClassParent(EcoSpaceProviderClassInfo Self)
     {
       return Borland.Delphi.TObjectHelper.ClassParent(Self);
     }
 
-    [Borland.Delphi.TMethod(4)]
+    [Borland.Delphi.TMethod(Borland.Delphi.TMethodKind.Class)]
     public static System.Type ClassInfo(EcoSpaceProviderClassInfo Self)
     {
       return Borland.Delphi.TObjectHelper.ClassInfo(Self);
     }
 
-    [Borland.Delphi.TMethod(4)]
+    [Borland.Delphi.TMethod(Borland.Delphi.TMethodKind.Class)]
     public static bool InheritsFrom(EcoSpaceProviderClassInfo Self, Borland.Delphi.TClass AClass)
     {
       return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
     }
 
-    [Borland.Delphi.TMethod(4)]
+    [Borland.Delphi.TMethod(Borland.Delphi.TMethodKind.Class)]
     public static System.Reflection.MemberInfo MethodAddress(EcoSpaceProviderClassInfo Self, [System.Runtime.InteropServices.In] string AName)
     {
       return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
     }
 
-    [Borland.Delphi.TMethod(4)]
+    [Borland.Delphi.TMethod(Borland.Delphi.TMethodKind.Class)]
     public static string MethodName(EcoSpaceProviderClassInfo Self, System.Reflection.MemberInfo ACode)
     {
       return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);

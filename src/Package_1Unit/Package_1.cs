@@ -44,14 +44,14 @@ namespace Package_1Unit
         }
         
         // Used to support 'old' class statics
-        [TMethodAttribute(4u)]
+        [TMethod(TMethodKind.Class)]
         public static string ClassName(Package_1Class Self)
         {
             return TObjectHelper.ClassName(Self);
         }
 
         // Used to support 'old' class statics
-        [TMethodAttribute(4u)]
+        [TMethod(TMethodKind.Class)]
         public static bool ClassNameIs(Package_1Class Self, [In] String Name)
         {
             return TObjectHelper.ClassNameIs(Self, Name);
@@ -59,35 +59,35 @@ namespace Package_1Unit
 
         // Used to support 'old' class statics
         [return: TAliasType(typeof(Borland.Delphi.TClass))]
-        [TMethodAttribute(4u)]
+        [TMethod(TMethodKind.Class)]
         public static TClass ClassParent(Package_1Class Self)
         {
             return TObjectHelper.ClassParent(Self);
         }
 
         // Used to support 'old' class statics
-        [TMethodAttribute(4u)]
+        [TMethod(TMethodKind.Class)]
         public static Type ClassInfo(Package_1Class Self)
         {
             return TObjectHelper.ClassInfo(Self);
         }
 
         // Used to support 'old' class statics
-        [TMethodAttribute(4u)]
+        [TMethod(TMethodKind.Class)]
         public static bool InheritsFrom(Package_1Class Self, TClass AClass)
         {
             return TObjectHelper.InheritsFrom(Self, AClass);
         }
 
         // Used to support 'old' class statics
-        [TMethodAttribute(4u)]
+        [TMethod(TMethodKind.Class)]
         public static MemberInfo MethodAddress(Package_1Class Self, [In] string AName)
         {
             return TObjectHelper.MethodAddress(Self, AName);
         }
 
         // Used to support 'old' class statics
-        [TMethodAttribute(4u)]
+        [TMethod(TMethodKind.Class)]
         public static string MethodName(Package_1Class Self, MemberInfo ACode)
         {
             return TObjectHelper.MethodName(Self, ACode);
@@ -179,14 +179,14 @@ namespace Package_1Unit
             }
             
             // Used to support 'old' class staics
-            [TMethodAttribute(4u)]
+            [TMethod(TMethodKind.Class)]
             public static string ClassName(ClienteClienteEnderecoEnderecoClass Self)
             {
                 return TObjectHelper.ClassName(Self);
             }
             
             // Used to support 'old' class staics
-            [TMethodAttribute(4u)]
+            [TMethod(TMethodKind.Class)]
             public static bool ClassNameIs(ClienteClienteEnderecoEnderecoClass Self, [In] String Name)
             {
                 return TObjectHelper.ClassNameIs(Self, Name);
@@ -194,35 +194,35 @@ namespace Package_1Unit
             
             // Used to support 'old' class staics
             [return: TAliasType(typeof(Borland.Delphi.TClass))]
-            [TMethodAttribute(4u)]
+            [TMethod(TMethodKind.Class)]
             public static TClass ClassParent(ClienteClienteEnderecoEnderecoClass Self)
             {
                 return TObjectHelper.ClassParent(Self);
             }
             
             // Used to support 'old' class staics
-            [TMethodAttribute(4u)]
+            [TMethod(TMethodKind.Class)]
             public static Type ClassInfo(ClienteClienteEnderecoEnderecoClass Self)
             {
                 return TObjectHelper.ClassInfo(Self);
             }
             
             // Used to support 'old' class staics
-            [TMethodAttribute(4u)]
+            [TMethod(TMethodKind.Class)]
             public static bool InheritsFrom(ClienteClienteEnderecoEnderecoClass Self, TClass AClass)
             {
                 return TObjectHelper.InheritsFrom(Self, AClass);
             }
             
             // Used to support 'old' class staics
-            [TMethodAttribute(4u)]
+            [TMethod(TMethodKind.Class)]
             public static MemberInfo MethodAddress(ClienteClienteEnderecoEnderecoClass Self, [In] string AName)
             {
                 return TObjectHelper.MethodAddress(Self, AName);
             }
             
             // Used to support 'old' class staics
-            [TMethodAttribute(4u)]
+            [TMethod(TMethodKind.Class)]
             public static string MethodName(ClienteClienteEnderecoEnderecoClass Self, MemberInfo ACode)
             {
                 return TObjectHelper.MethodName(Self, ACode);

@@ -47,11 +47,6 @@ namespace Borland.Delphi
     {
       this.Kind = Kind;
     }
-
-    public TMethodAttribute(uint Kind)
-    {
-      this.Kind = (TMethodKind)Kind;
-    }
   }
 
   /// <summary>

@@ -99,44 +99,44 @@ namespace Borland.Delphi
       return TObjectHelper.ClassType(this);
     }
 
-    [TMethod(4)]
+    [TMethod(TMethodKind.Class)]
     public static string ClassName(ObjectClassInfo Self)
     {
       return TObjectHelper.ClassName(Self);
     }
 
-    [TMethod(4)]
+    [TMethod(TMethodKind.Class)]
     public static bool ClassNameIs(ObjectClassInfo Self, [System.Runtime.InteropServices.In] string Name)
     {
       return TObjectHelper.ClassNameIs(Self, Name);
     }
 
-    [TMethod(4)]
+    [TMethod(TMethodKind.Class)]
     [return: TAliasType(typeof(TClass))]
     public static TClass ClassParent(ObjectClassInfo Self)
     {
       return TObjectHelper.ClassParent(Self);
     }
 
-    [TMethod(4)]
+    [TMethod(TMethodKind.Class)]
     public static System.Type ClassInfo(ObjectClassInfo Self)
     {
       return TObjectHelper.ClassInfo(Self);
     }
 
-    [TMethod(4)]
+    [TMethod(TMethodKind.Class)]
     public static bool InheritsFrom(ObjectClassInfo Self, TClass AClass)
     {
       return TObjectHelper.InheritsFrom(Self, AClass);
     }
 
-    [TMethod(4)]
+    [TMethod(TMethodKind.Class)]
     public static System.Reflection.MemberInfo MethodAddress(ObjectClassInfo Self, [System.Runtime.InteropServices.In] string AName)
     {
       return TObjectHelper.MethodAddress(Self, AName);
     }
 
-    [TMethod(4)]
+    [TMethod(TMethodKind.Class)]
     public static string MethodName(ObjectClassInfo Self, System.Reflection.MemberInfo ACode)
     {
       return TObjectHelper.MethodName(Self, ACode);
