@@ -35,31 +35,31 @@ namespace EcoPersistenceMapperProvider
 		/// </summary>
 		private void InitializeComponent()
 		{
-			Borland.Eco.Persistence.Configuration.KeyMapperDefinition kh1 = new Borland.Eco.Persistence.Configuration.KeyMapperDefinition();
-			Borland.Eco.Persistence.Configuration.KeyMapperDefinition kh2 = new Borland.Eco.Persistence.Configuration.KeyMapperDefinition();
-			Borland.Eco.Persistence.Configuration.KeyMapperDefinition kh3 = new Borland.Eco.Persistence.Configuration.KeyMapperDefinition();
-			Borland.Eco.Persistence.Configuration.KeyMapperDefinition kh4 = new Borland.Eco.Persistence.Configuration.KeyMapperDefinition();
-			Borland.Eco.Persistence.Configuration.KeyMapperDefinition limit = new Borland.Eco.Persistence.Configuration.KeyMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh5 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh6 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh7 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh8 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh9 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh10 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh11 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh12 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh13 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh14 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh15 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh16 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh17 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh18 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh19 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh20 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh21 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh22 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh23 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh24 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.KeyMapperDefinition keyMapperDefinition1 = new Borland.Eco.Persistence.Configuration.KeyMapperDefinition();
+			Borland.Eco.Persistence.Configuration.KeyMapperDefinition keyMapperDefinition2 = new Borland.Eco.Persistence.Configuration.KeyMapperDefinition();
+			Borland.Eco.Persistence.Configuration.KeyMapperDefinition keyMapperDefinition3 = new Borland.Eco.Persistence.Configuration.KeyMapperDefinition();
+			Borland.Eco.Persistence.Configuration.KeyMapperDefinition keyMapperDefinition4 = new Borland.Eco.Persistence.Configuration.KeyMapperDefinition();
+			Borland.Eco.Persistence.Configuration.KeyMapperDefinition keyMapperDefinition5 = new Borland.Eco.Persistence.Configuration.KeyMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition1 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition2 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition3 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition4 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition5 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition6 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition7 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition8 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition9 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition10 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition11 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition12 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition13 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition14 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition15 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition16 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition17 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition18 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition19 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition20 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
 			this.PersistenceMapperBdp1 = new Borland.Eco.Persistence.PersistenceMapperBdp();
 			this.BdpConnection1 = new Borland.Data.Provider.BdpConnection();
 			// 
@@ -75,109 +75,109 @@ namespace EcoPersistenceMapperProvider
 			this.PersistenceMapperBdp1.SqlDatabaseConfig.DropIndexTemplate = "DROP INDEX <TableName>.<IndexName>";
 			this.PersistenceMapperBdp1.SqlDatabaseConfig.DropTableTemplate = "DROP TABLE <TableName>";
 			this.PersistenceMapperBdp1.SqlDatabaseConfig.FetchBlockSize = 250;
-			kh1.Mapper = typeof(Borland.Eco.Persistence.DefaultEcoIdMapper);
-			kh1.Name = "DefaultEcoIdMapper";
-			kh2.Mapper = typeof(Borland.Eco.Persistence.AttributeKeyMapper);
-			kh2.Name = "Attribute";
-			kh3.Mapper = typeof(Borland.Eco.Persistence.AutoIncKeyMapper);
-			kh3.Name = "AutoInc";
-			kh4.Mapper = typeof(Borland.Eco.Persistence.GuidKeyMapper);
-			kh4.Name = "Guid";
-			limit.Mapper = typeof(Borland.Eco.Persistence.AutoInc16KeyMapper);
-			limit.Name = "AutoInc16";
+			keyMapperDefinition1.Mapper = typeof(Borland.Eco.Persistence.DefaultEcoIdMapper);
+			keyMapperDefinition1.Name = "DefaultEcoIdMapper";
+			keyMapperDefinition2.Mapper = typeof(Borland.Eco.Persistence.AttributeKeyMapper);
+			keyMapperDefinition2.Name = "Attribute";
+			keyMapperDefinition3.Mapper = typeof(Borland.Eco.Persistence.AutoIncKeyMapper);
+			keyMapperDefinition3.Name = "AutoInc";
+			keyMapperDefinition4.Mapper = typeof(Borland.Eco.Persistence.GuidKeyMapper);
+			keyMapperDefinition4.Name = "Guid";
+			keyMapperDefinition5.Mapper = typeof(Borland.Eco.Persistence.AutoInc16KeyMapper);
+			keyMapperDefinition5.Name = "AutoInc16";
 			this.PersistenceMapperBdp1.SqlDatabaseConfig.KeyMappers.AddRange(new Borland.Eco.Persistence.Configuration.KeyMapperDefinition[] {
-            kh1,
-            kh2,
-            kh3,
-            kh4,
-            limit});
+            keyMapperDefinition1,
+            keyMapperDefinition2,
+            keyMapperDefinition3,
+            keyMapperDefinition4,
+            keyMapperDefinition5});
 			this.PersistenceMapperBdp1.SqlDatabaseConfig.LengthFunctionName = "LEN";
 			this.PersistenceMapperBdp1.SqlDatabaseConfig.MaxParamsInIdList = 20;
-            kh5.Mapper = typeof(Borland.Eco.Persistence.Default.CharAsChar);
-			kh5.Name = "System.Char";
-            kh6.Mapper = typeof(Borland.Eco.Persistence.Default.StringAsVarChar);
-			kh6.Name = "System.String";
-            kh7.Mapper = typeof(Borland.Eco.Persistence.SqlServer.DateTimeAsDateTime);
-			kh7.Name = "System.DateTime";
-            kh8.Mapper = typeof(Borland.Eco.Persistence.Default.GuidAsVarChar32);
-			kh8.Name = "System.Guid";
-            kh9.Mapper = typeof(Borland.Eco.Persistence.SqlServer.BooleanAsBit);
-			kh9.Name = "System.Boolean";
-            kh10.Mapper = typeof(Borland.Eco.Persistence.Default.BooleanAsYNChar);
-			kh10.Name = "BooleanAsYN";
-            kh11.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Bdp.ByteAsTinyInt);
-			kh11.Name = "System.Byte";
-            kh12.Mapper = typeof(Borland.Eco.Persistence.Default.SByteAsSmallInt);
-			kh12.Name = "System.SByte";
-            kh13.Mapper = typeof(Borland.Eco.Persistence.Default.Int16AsSmallint);
-			kh13.Name = "System.Int16";
-            kh14.Mapper = typeof(Borland.Eco.Persistence.Default.UInt16AsLongInteger);
-			kh14.Name = "System.UInt16";
-            kh15.Mapper = typeof(Borland.Eco.Persistence.Default.Int32AsInteger);
-			kh15.Name = "System.Int32";
-            kh16.Mapper = typeof(Borland.Eco.Persistence.Default.UInt32AsLongInteger);
-			kh16.Name = "System.UInt32";
-            kh17.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Int64AsLongInteger);
-			kh17.Name = "System.Int64";
-            kh18.Mapper = typeof(Borland.Eco.Persistence.Default.UInt64AsDecimal);
-			kh18.Name = "System.UInt64";
-            kh19.Mapper = typeof(Borland.Eco.Persistence.SqlServer.SingleAsReal);
-			kh19.Name = "System.Single";
-            kh20.Mapper = typeof(Borland.Eco.Persistence.Default.DoubleAsDouble);
-			kh20.Name = "System.Double";
-            kh21.Mapper = typeof(Borland.Eco.Persistence.SqlServer.DecimalAsDecimal);
-			kh21.Name = "System.Decimal";
-            kh22.Mapper = typeof(Borland.Eco.Persistence.SqlServer.TimeSpanAsDateTime);
-			kh22.Name = "System.TimeSpan";
-            kh23.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Int32AsAutoInc);
-			kh23.Name = "AutoInc";
-            kh24.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Int16AsAutoInc);
-			kh24.Name = "AutoInc16";
-            Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh26 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			kh26.Mapper = typeof(Borland.Eco.Persistence.SqlServer.DecimalAsAutoInc);
-			kh26.Name = "AutoIncDecimal";;
-            Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh27 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			kh27.Mapper = typeof(Borland.Eco.Persistence.Default.BooleanAsInteger);
-			kh27.Name = "BooleanAsInteger";;
-            Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh28 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			kh28.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Int64AsTimeStamp);
-			kh28.Name = "Int64AsTimeStamp";;
-            Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh29 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			kh29.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Bdp.ByteArrayAsImage);
-			kh29.Name = "System.Byte[]";;
-            Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh30 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			kh30.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Bdp.StringAsText);
-			kh30.Name = "StringAsText";;
-            Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition kh31 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
-			kh31.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Bdp.StringAsNText);
-			kh31.Name = "StringAsNText";;
+            persistenceMapperDefinition1.Mapper = typeof(Borland.Eco.Persistence.Default.CharAsChar);
+			persistenceMapperDefinition1.Name = "System.Char";
+            persistenceMapperDefinition2.Mapper = typeof(Borland.Eco.Persistence.Default.StringAsVarChar);
+			persistenceMapperDefinition2.Name = "System.String";
+            persistenceMapperDefinition3.Mapper = typeof(Borland.Eco.Persistence.SqlServer.DateTimeAsDateTime);
+			persistenceMapperDefinition3.Name = "System.DateTime";
+            persistenceMapperDefinition4.Mapper = typeof(Borland.Eco.Persistence.Default.GuidAsVarChar32);
+			persistenceMapperDefinition4.Name = "System.Guid";
+            persistenceMapperDefinition5.Mapper = typeof(Borland.Eco.Persistence.SqlServer.BooleanAsBit);
+			persistenceMapperDefinition5.Name = "System.Boolean";
+            persistenceMapperDefinition6.Mapper = typeof(Borland.Eco.Persistence.Default.BooleanAsYNChar);
+			persistenceMapperDefinition6.Name = "BooleanAsYN";
+            persistenceMapperDefinition7.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Bdp.ByteAsTinyInt);
+			persistenceMapperDefinition7.Name = "System.Byte";
+            persistenceMapperDefinition8.Mapper = typeof(Borland.Eco.Persistence.Default.SByteAsSmallInt);
+			persistenceMapperDefinition8.Name = "System.SByte";
+            persistenceMapperDefinition9.Mapper = typeof(Borland.Eco.Persistence.Default.Int16AsSmallint);
+			persistenceMapperDefinition9.Name = "System.Int16";
+            persistenceMapperDefinition10.Mapper = typeof(Borland.Eco.Persistence.Default.UInt16AsLongInteger);
+			persistenceMapperDefinition10.Name = "System.UInt16";
+            persistenceMapperDefinition11.Mapper = typeof(Borland.Eco.Persistence.Default.Int32AsInteger);
+			persistenceMapperDefinition11.Name = "System.Int32";
+            persistenceMapperDefinition12.Mapper = typeof(Borland.Eco.Persistence.Default.UInt32AsLongInteger);
+			persistenceMapperDefinition12.Name = "System.UInt32";
+            persistenceMapperDefinition13.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Int64AsLongInteger);
+			persistenceMapperDefinition13.Name = "System.Int64";
+            persistenceMapperDefinition14.Mapper = typeof(Borland.Eco.Persistence.Default.UInt64AsDecimal);
+			persistenceMapperDefinition14.Name = "System.UInt64";
+            persistenceMapperDefinition15.Mapper = typeof(Borland.Eco.Persistence.SqlServer.SingleAsReal);
+			persistenceMapperDefinition15.Name = "System.Single";
+            persistenceMapperDefinition16.Mapper = typeof(Borland.Eco.Persistence.Default.DoubleAsDouble);
+			persistenceMapperDefinition16.Name = "System.Double";
+            persistenceMapperDefinition17.Mapper = typeof(Borland.Eco.Persistence.SqlServer.DecimalAsDecimal);
+			persistenceMapperDefinition17.Name = "System.Decimal";
+            persistenceMapperDefinition18.Mapper = typeof(Borland.Eco.Persistence.SqlServer.TimeSpanAsDateTime);
+			persistenceMapperDefinition18.Name = "System.TimeSpan";
+            persistenceMapperDefinition19.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Int32AsAutoInc);
+			persistenceMapperDefinition19.Name = "AutoInc";
+            persistenceMapperDefinition20.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Int16AsAutoInc);
+			persistenceMapperDefinition20.Name = "AutoInc16";
+            Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition21 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			persistenceMapperDefinition21.Mapper = typeof(Borland.Eco.Persistence.SqlServer.DecimalAsAutoInc);
+			persistenceMapperDefinition21.Name = "AutoIncDecimal";
+            Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition22 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			persistenceMapperDefinition22.Mapper = typeof(Borland.Eco.Persistence.Default.BooleanAsInteger);
+			persistenceMapperDefinition22.Name = "BooleanAsInteger";
+            Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition23 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			persistenceMapperDefinition23.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Int64AsTimeStamp);
+			persistenceMapperDefinition23.Name = "Int64AsTimeStamp";
+            Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition24 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			persistenceMapperDefinition24.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Bdp.ByteArrayAsImage);
+			persistenceMapperDefinition24.Name = "System.Byte[]";
+            Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition25 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			persistenceMapperDefinition25.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Bdp.StringAsText);
+			persistenceMapperDefinition25.Name = "StringAsText";
+            Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition persistenceMapperDefinition26 = new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition();
+			persistenceMapperDefinition26.Mapper = typeof(Borland.Eco.Persistence.SqlServer.Bdp.StringAsNText);
+			persistenceMapperDefinition26.Name = "StringAsNText";
 			this.PersistenceMapperBdp1.SqlDatabaseConfig.PersistenceMappers.AddRange(new Borland.Eco.Persistence.Configuration.PersistenceMapperDefinition[] {
-            kh5,
-            kh6,
-            kh7,
-            kh8,
-            kh9,
-            kh10,
-            kh11,
-            kh12,
-            kh13,
-            kh14,
-            kh15,
-            kh16,
-            kh17,
-            kh18,
-            kh19,
-            kh20,
-            kh21,
-            kh22,
-            kh23,
-            kh24,
-            kh26,
-            kh27,
-            kh28,
-            kh29,
-            kh30,
-            kh31});
+            persistenceMapperDefinition1,
+            persistenceMapperDefinition2,
+            persistenceMapperDefinition3,
+            persistenceMapperDefinition4,
+            persistenceMapperDefinition5,
+            persistenceMapperDefinition6,
+            persistenceMapperDefinition7,
+            persistenceMapperDefinition8,
+            persistenceMapperDefinition9,
+            persistenceMapperDefinition10,
+            persistenceMapperDefinition11,
+            persistenceMapperDefinition12,
+            persistenceMapperDefinition13,
+            persistenceMapperDefinition14,
+            persistenceMapperDefinition15,
+            persistenceMapperDefinition16,
+            persistenceMapperDefinition17,
+            persistenceMapperDefinition18,
+            persistenceMapperDefinition19,
+            persistenceMapperDefinition20,
+            persistenceMapperDefinition21,
+            persistenceMapperDefinition22,
+            persistenceMapperDefinition23,
+            persistenceMapperDefinition24,
+            persistenceMapperDefinition25,
+            persistenceMapperDefinition26});
 			this.PersistenceMapperBdp1.SqlDatabaseConfig.ReservedWords = "ABSOLUTE,ACTION,ACTIVE,ADD,AFTER,ALL,ALLOCATE,ALTER,AND,ANY,ARE,AS,ASC,ASCENDI"
 			+ "NG,ASSERTION,AT,AUTHORIZATION,AUTO,AUTOINC,AVG,BASE_NAME,BEFORE,BEGIN,BETWEEN"
 			+ ",BIT,BIT_LENGTH,BLOB,BOOLEAN,BOTH,BY,BYTES,CACHE,CASCADE,CASCADED,CASE,CAST,CA"
@@ -243,8 +243,7 @@ namespace EcoPersistenceMapperProvider
 			{
 				// GetInstance hands back the provider registered for this type, so every caller
 				// shares one configured mapper rather than building its own connection.
-				TEcoPersistenceMapperProvider result = (TEcoPersistenceMapperProvider) GetInstance(typeof(TEcoPersistenceMapperProvider));
-				return result;
+				return (TEcoPersistenceMapperProvider) GetInstance(typeof(TEcoPersistenceMapperProvider));
 			}
 		}
 
@@ -290,8 +289,7 @@ namespace EcoPersistenceMapperProvider
 			}
 			public virtual Object CreateInstance()
 			{
-				Object Result = new TEcoPersistenceMapperProvider();
-				return Result;
+				return new TEcoPersistenceMapperProvider();
 			}
 		}
 
