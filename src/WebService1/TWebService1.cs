@@ -45,8 +45,7 @@ namespace WebService1
           fEcoSpace = EcoSpaceProvider.TEcoSpaceProvider.GetSessionFreeEcoSpace();
           rhRoot.EcoSpace = fEcoSpace;
         }
-        WebServiceApplication1EcoSpace.TWebServiceApplication1EcoSpace e = fEcoSpace;
-        return e;
+        return fEcoSpace;
       }
     }
     
@@ -60,7 +59,7 @@ namespace WebService1
       if (fEcoSpace != null)
       {
         rhRoot.EcoSpace = null;
-        ((Borland.Eco.Handles.ReferenceHandle)rhRoot).SetElement((object) null);
+        rhRoot.SetElement(null);
         EcoSpaceProvider.TEcoSpaceProvider.ReturnSessionFreeEcoSpace(fEcoSpace);
         fEcoSpace = null;
       }
@@ -80,25 +79,21 @@ namespace WebService1
     /// </summary>
     protected void UpdateDatabase()
     {
-      IPersistenceService e = (IPersistenceService) (EcoSpace.GetEcoService(typeof(IPersistenceService)));
-      IDirtyListService f = (IDirtyListService) (EcoSpace.GetEcoService(typeof(IDirtyListService)));
-      e.UpdateDatabaseWithList(f.AllDirtyObjects());
+      IPersistenceService persistenceService = (IPersistenceService) (EcoSpace.GetEcoService(typeof(IPersistenceService)));
+      IDirtyListService dirtyListService = (IDirtyListService) (EcoSpace.GetEcoService(typeof(IDirtyListService)));
+      persistenceService.UpdateDatabaseWithList(dirtyListService.AllDirtyObjects());
     }
 
     protected string IdForObject(IObject Obj)
     {
-      string e;
-      IExternalIdService f = (IExternalIdService) (EcoSpace.GetEcoService(typeof(IExternalIdService)));
-      e = f.IdForObject(Obj);
-      return e;
+      IExternalIdService externalIdService = (IExternalIdService) (EcoSpace.GetEcoService(typeof(IExternalIdService)));
+      return externalIdService.IdForObject(Obj);
     }
 
     protected IObjectInstance ObjectForId(string Id)
     {
-      IObjectInstance e;
-      IExternalIdService f = (IExternalIdService) (EcoSpace.GetEcoService(typeof(IExternalIdService)));
-      e = f.ObjectForId(Id);
-      return e;
+      IExternalIdService externalIdService = (IExternalIdService) (EcoSpace.GetEcoService(typeof(IExternalIdService)));
+      return externalIdService.ObjectForId(Id);
     }
 
     public TWebService1()
@@ -117,35 +112,33 @@ namespace WebService1
     [WebMethod(CacheDuration=60)]
     public System.DateTime GetCurrentDateTime()
     {
-      System.DateTime e = System.DateTime.Now;
-      return e;
+      return System.DateTime.Now;
     }
 
     [WebMethod]
     public System.Data.DataSet GetAllClients()
     {
-      DataRow f;
-      DataSet s = new DataSet();
-      DataTable t;
-      DataSet aa;
+      DataRow row;
+      DataSet dataSet = new DataSet();
+      DataTable table;
       // The space goes back to the pool even when the query fails.
       try
       {
-        IOclService bb = (IOclService) (EcoSpace.GetEcoService(typeof(IOclService)));
-        IObjectList cc = (IObjectList) (bb.Evaluate("Cliente.AllInstances"));
-        t = new DataTable("tbClientes");
-        s.Tables.Add(t);
-        s.Tables[0].Columns.Add("NOME");
-        s.Tables[0].Columns.Add("EMAIL");
-        IObject dd;
+        IOclService oclService = (IOclService) (EcoSpace.GetEcoService(typeof(IOclService)));
+        IObjectList clientes = (IObjectList) (oclService.Evaluate("Cliente.AllInstances"));
+        table = new DataTable("tbClientes");
+        dataSet.Tables.Add(table);
+        dataSet.Tables[0].Columns.Add("NOME");
+        dataSet.Tables[0].Columns.Add("EMAIL");
+        IObject clienteObject;
         // If there are no Cliente instances, the table comes back with its two columns and no rows.
-        foreach (object o in (IEnumerable)cc)
+        foreach (object o in clientes)
         {
-          dd = (IObject) (o as IObject);
-          f = s.Tables[0].NewRow();
-          f["NOME"] = ((Cliente)(dd.AsObject)).Nome;
-          f["EMAIL"] = ((Cliente)(dd.AsObject)).Email;
-          s.Tables[0].Rows.Add(f);
+          clienteObject = o as IObject;
+          row = dataSet.Tables[0].NewRow();
+          row["NOME"] = ((Cliente)(clienteObject.AsObject)).Nome;
+          row["EMAIL"] = ((Cliente)(clienteObject.AsObject)).Email;
+          dataSet.Tables[0].Rows.Add(row);
         }
       }
       finally
@@ -153,9 +146,8 @@ namespace WebService1
         DoneWithEcoSpace();
       }
       // Marks the added rows as unchanged, so the returned DataSet carries no pending inserts.
-      s.AcceptChanges();
-      aa = s;
-      return aa;
+      dataSet.AcceptChanges();
+      return dataSet;
     }
 
     [WebMethod]
@@ -195,8 +187,7 @@ namespace WebService1
       
       public virtual object CreateInstance()
       {
-        object e = new TWebService1();
-        return e;
+        return new TWebService1();
       }
     }
 
