@@ -51,13 +51,12 @@ namespace Borland.Delphi
       }
       if (null != t.Writer)
       {
-        ((System.IO.StreamWriter)t.Writer).Close();
+        t.Writer.Close();
       }
       t.Reader = null;
       t.Writer = null;
       t.Mode = 55216;
-      int e = 0;
-      return e;
+      return 0;
     }
 
     public TextDeviceFactory()
