@@ -16,8 +16,7 @@ namespace EcoSpaceProvider
     /// </summary>
     public static TWebServiceApplication1EcoSpace GetEcoSpace()
     {
-      TWebServiceApplication1EcoSpace e = (TWebServiceApplication1EcoSpace) (EcoSpaceProvider.Units.EcoSpaceProvider.GetHandler().GetEcoSpace() as TWebServiceApplication1EcoSpace);
-      return e;
+      return EcoSpaceProvider.Units.EcoSpaceProvider.GetHandler().GetEcoSpace() as TWebServiceApplication1EcoSpace;
     }
 
     /// <summary>
@@ -35,8 +34,7 @@ namespace EcoSpaceProvider
     /// </summary>
     public static TWebServiceApplication1EcoSpace GetSessionFreeEcoSpace()
     {
-      TWebServiceApplication1EcoSpace e = (TWebServiceApplication1EcoSpace) (EcoSpaceProvider.Units.EcoSpaceProvider.GetHandler().GetSessionFreeEcoSpace() as TWebServiceApplication1EcoSpace);
-      return e;
+      return EcoSpaceProvider.Units.EcoSpaceProvider.GetHandler().GetSessionFreeEcoSpace() as TWebServiceApplication1EcoSpace;
     }
 
     public static void ReturnSessionFreeEcoSpace(EcoSpace aEcoSpace)

@@ -38,8 +38,7 @@ namespace WebServiceApplication1EcoSpace
         
         protected override ITypeSystemService GetTypeSystemProvider()
         {
-            ITypeSystemService ret = TWebServiceApplication1EcoSpace.GetTypeSystemService();
-            return ret;
+            return TWebServiceApplication1EcoSpace.GetTypeSystemService();
         }
         
         public TWebServiceApplication1EcoSpace()
@@ -73,8 +72,7 @@ namespace WebServiceApplication1EcoSpace
                     Monitor.Exit(TWebServiceApplication1EcoSpace.fTypeSystemProviderLock);
                 }
             }
-            ITypeSystemService ret = TWebServiceApplication1EcoSpace.fTypeSystemProvider;
-            return ret;
+            return TWebServiceApplication1EcoSpace.fTypeSystemProvider;
         }
         
         public void UpdateDatabase()
@@ -93,56 +91,49 @@ namespace WebServiceApplication1EcoSpace
             get {
                 // Each service property does a fresh lookup and returns null when the space does
                 // not offer that service.
-                IPersistenceService ret = ((IPersistenceService)(this.GetEcoService(typeof(IPersistenceService))));
-                return ret;
+                return (IPersistenceService)this.GetEcoService(typeof(IPersistenceService));
             }
         }
         
         [Browsable(false)]
         public IDirtyListService DirtyListService {
             get {
-                IDirtyListService ret = ((IDirtyListService)(this.GetEcoService(typeof(IDirtyListService))));
-                return ret;
+                return (IDirtyListService)this.GetEcoService(typeof(IDirtyListService));
             }
         }
         
         [Browsable(false)]
         public IUndoService UndoService {
             get {
-                IUndoService ret = ((IUndoService)(this.GetEcoService(typeof(IUndoService))));
-                return ret;
+                return (IUndoService)this.GetEcoService(typeof(IUndoService));
             }
         }
         
         [Browsable(false)]
         public ITypeSystemService TypeSystemService {
             get {
-                ITypeSystemService ret = ((ITypeSystemService)(this.GetEcoService(typeof(ITypeSystemService))));
-                return ret;
+                return (ITypeSystemService)this.GetEcoService(typeof(ITypeSystemService));
             }
         }
         
         [Browsable(false)]
         public IOclService OclService {
             get {
-                IOclService ret = ((IOclService)(this.GetEcoService(typeof(IOclService))));
-                return ret;
+                return (IOclService)this.GetEcoService(typeof(IOclService));
             }
         }
         
         [Browsable(false)]
         public IObjectFactoryService ObjectFactoryService {
             get {
-                IObjectFactoryService ret = ((IObjectFactoryService)(this.GetEcoService(typeof(IObjectFactoryService))));
-                return ret;
+                return (IObjectFactoryService)this.GetEcoService(typeof(IObjectFactoryService));
             }
         }
         
         [Browsable(false)]
         public IVariableFactoryService VariableFactoryService {
             get {
-                IVariableFactoryService ret = ((IVariableFactoryService)(this.GetEcoService(typeof(IVariableFactoryService))));
-                return ret;
+                return (IVariableFactoryService)this.GetEcoService(typeof(IVariableFactoryService));
             }
         }
     }

@@ -30,8 +30,7 @@ namespace EcoSpaceProvider.Units
         /// </summary>
         internal static EcoSpaceStrategyHandler GetHandler()
         {
-            EcoSpaceStrategyHandler result = new EcoSpaceStrategyHandler(MODE, typeof(WebServiceApplication1EcoSpace.TWebServiceApplication1EcoSpace));
-            return result;
+            return new EcoSpaceStrategyHandler(MODE, typeof(WebServiceApplication1EcoSpace.TWebServiceApplication1EcoSpace));
         }
 
         public static void Initialize()
